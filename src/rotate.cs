@@ -50,7 +50,7 @@ public class rotate : MonoBehaviour {
 			if (rotationY >20f) {
 				rotationY-=360;
 			}
-			if (rotationZ >20f) {
+			if (rotationZ >180f) {
 				rotationZ-=360;
 			}
         }
