@@ -52,8 +52,10 @@ namespace UnityEngine {
 		// Calls the method of that name, public or private, on each live component: the engine's Awake, Start, Update...
 		public void SendMessage(string methodName) {
 			foreach (Component c in components.ToArray()) {
+				if (c == null)
+					continue;
 				MethodInfo method = c.GetType().GetMethod(methodName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, Type.EmptyTypes);
-				if (c != null && method != null)
+				if (method != null)
 					method.Invoke(c, null);
 			}
 		}
