@@ -5,7 +5,7 @@ public class FollowArrow : MonoBehaviour
 	public bool follow;
 	public GameObject targetArrow;
 
-	private int tempNumner=0;
+	private int framesSinceArrow=0;
 
 	// Use this for initialization
 	private void Start ()
@@ -18,9 +18,9 @@ public class FollowArrow : MonoBehaviour
 
 		// Counts frames since an arrow was assigned; the first three frames are skipped before
 		// following.
-		tempNumner++;
+		framesSinceArrow++;
 
-		if (targetArrow != null && tempNumner >3) {
+		if (targetArrow != null && framesSinceArrow >3) {
 			// Eases toward the arrow each frame, a frame-rate-scaled fraction of the remaining
 			// distance.
 			transform.position = Vector3.Lerp (transform.position, targetArrow.transform.position, Time.deltaTime*12f);
@@ -28,7 +28,7 @@ public class FollowArrow : MonoBehaviour
 
 		if (targetArrow == null) {
 			// Resets the delay so the next arrow also waits three frames.
-			tempNumner=0;
+			framesSinceArrow=0;
 		}
 	}
 }
