@@ -13,8 +13,8 @@ public class rotate : MonoBehaviour {
 	private bool rotationLimit;
 
 
-	private float rotationZ;
 	private float rotationY;
+	private float rotationX;
 
 
 
@@ -24,14 +24,14 @@ public class rotate : MonoBehaviour {
 	void Start () {
 		// Euler angles come back in 0 to 360; values above 20 are shifted negative so that, for
 		// example, 350 becomes -10 and the clamps below work around zero.
-		rotationY = transform.eulerAngles.x;
-		rotationZ = transform.eulerAngles.y;
+		rotationX = transform.eulerAngles.x;
+		rotationY = transform.eulerAngles.y;
 
+		if (rotationX >20f) {
+			rotationX-=360;
+		}
 		if (rotationY >20f) {
 			rotationY-=360;
-		}
-		if (rotationZ >20f) {
-			rotationZ-=360;
 		}
 
 	}
@@ -44,14 +44,14 @@ public class rotate : MonoBehaviour {
             isRotating = true;
 			// Re-reads the current angles on each new drag so rotation continues from where the
 			// camera is.
-			rotationY = transform.eulerAngles.x;
-			rotationZ = transform.eulerAngles.y;
+			rotationX = transform.eulerAngles.x;
+			rotationY = transform.eulerAngles.y;
 
-			if (rotationY >20f) {
-				rotationY-=360;
+			if (rotationX >20f) {
+				rotationX-=360;
 			}
-			if (rotationZ >180f) {
-				rotationZ-=360;
+			if (rotationY >180f) {
+				rotationY-=360;
 			}
         }
 
@@ -79,15 +79,15 @@ public class rotate : MonoBehaviour {
              // still with an offset keeps turning.
              Vector3 pos = MainCamera.ScreenToViewportPoint(Input.mousePosition - mouseOrigin);
         
-			rotationZ+= pos.x * turnSpeed;
+			rotationY+= pos.x * turnSpeed;
 			// Limits sideways turning to 30 degrees each way and tilt to 10.
-			rotationZ = Mathf.Clamp(rotationZ, -30f, 30f);
+			rotationY = Mathf.Clamp(rotationY, -30f, 30f);
 
-			rotationY+= -pos.y * turnSpeed;
-			rotationY = Mathf.Clamp(rotationY, -10f, 10f);
+			rotationX+= -pos.y * turnSpeed;
+			rotationX = Mathf.Clamp(rotationX, -10f, 10f);
 			
 			
-			transform.localEulerAngles = new Vector3(rotationY,rotationZ,transform.localEulerAngles.z);
+			transform.localEulerAngles = new Vector3(rotationX,rotationY,transform.localEulerAngles.z);
          
         }
     }
